@@ -5,6 +5,7 @@ using GUISceneManager;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
 using Autofac;
+using Scene;
 
 namespace AgentSystemExtension
 {
@@ -25,6 +26,7 @@ namespace AgentSystemExtension
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(Func<bool, String>), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<BaseEventData>), typeof(LuaDelegateHandler));
+            AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<bool>), typeof(LuaBoolDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<int>), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<float>), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<string>), typeof(LuaDelegateHandler));

@@ -1,0 +1,12 @@
+namespace OwnBuilt.UI.Card
+{
+    public class Card
+    {
+        public enum Style
+        {
+            Normal,
+            Border,
+            Shadow
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace OwnBuilt.UI.SelectList
+{
+    public enum SelectListStyle
+    {
+        Radio,
+        Checkbox
+    }
+}

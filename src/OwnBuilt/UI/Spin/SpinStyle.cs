@@ -1,0 +1,8 @@
+namespace OwnBuilt.UI.Spin
+{
+    public enum SpinStyle
+    {
+        Circle,
+        Dots
+    }
+}
