@@ -1,22 +1,9 @@
 namespace RichText.InputField
 {
-    public class RichInputField
+    /// <summary>
+    /// An input field of rich text; it takes Unity's InputField.ContentType.
+    /// </summary>
+    public class RichInputField : UnityEngine.UI.InputField
     {
-        /// <summary>
-        /// What a rich-text input accepts, with the numbers of Unity's InputField.ContentType.
-        /// </summary>
-        public enum ContentType
-        {
-            Standard = 0,
-            Autocorrected = 1,
-            IntegerNumber = 2,
-            DecimalNumber = 3,
-            Alphanumeric = 4,
-            Name = 5,
-            EmailAddress = 6,
-            Password = 7,
-            Pin = 8,
-            Custom = 9
-        }
     }
 }
