@@ -26,7 +26,6 @@ namespace AgentSystemExtension
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(Func<bool, String>), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<BaseEventData>), typeof(LuaDelegateHandler));
-            AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<bool>), typeof(LuaBoolDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<int>), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<float>), typeof(LuaDelegateHandler));
             AgentSystem.AgentSystem.singleton._lua.RegisterLuaDelegateType(typeof(UnityAction<string>), typeof(LuaDelegateHandler));
