@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.Video;
@@ -59,9 +60,8 @@ namespace UIAction
 				if (sceneNodeDescriptor != null) {
 					if (sceneNodeDescriptor.Type == Scene.SceneNodeType.TemplateUI3D) {
 						// For a TemplateUI3D node the namespace comes from its first child, not
-						// the template itself. The null-conditional only covers a null child list;
-						// an empty list would still throw on [0].
-						GameObject childObject = sceneNodeDescriptor.GetChildren()?[0].gameObject;
+						// the template itself; with no child list, or an empty one, the error is logged.
+						GameObject childObject = sceneNodeDescriptor.GetChildren()?.FirstOrDefault()?.gameObject;
 						if (childObject != null) {
 							ns = Scene.SceneManager.Instance.GetNameSpace(childObject);
 						}
