@@ -2498,11 +2498,11 @@ namespace AgentSystemExtension
 
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
-        public void TextSetVerticalOverflow(string guid, int horizontalOverflow)
+        public void TextSetVerticalOverflow(string guid, int verticalOverflow)
         {
             ActionDebug("TextSetVerticalOverflow");
             var unityText = FindControl<UnityText.UnityText>(guid);
-            unityText.verticalOverflow = (VerticalWrapMode)horizontalOverflow;
+            unityText.verticalOverflow = (VerticalWrapMode)verticalOverflow;
         }
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int TextGetVerticalOverflow(string guid)
@@ -2562,16 +2562,16 @@ namespace AgentSystemExtension
         public void TextBoxSetText(string guid, string text)
         {
             ActionDebug("TextBoxSetText");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            unityText.Text = text;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            textBox.Text = text;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public string TextBoxGetText(string guid)
         {
             ActionDebug("TextBoxGetText");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            return unityText.Text;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            return textBox.Text;
         }
 
         #region
@@ -2579,15 +2579,15 @@ namespace AgentSystemExtension
         public void TextBoxSetCharacterLimit(string guid, int characterLimit)
         {
             ActionDebug("TextBoxSetCharacterLimit");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            unityText.CharacterLimit = characterLimit;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            textBox.CharacterLimit = characterLimit;
         }
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int TextBoxGetCharacterLimit(string guid)
         {
             ActionDebug("TextBoxGetCharacterLimit");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            return unityText.CharacterLimit;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            return textBox.CharacterLimit;
         }
 
 
@@ -2595,15 +2595,15 @@ namespace AgentSystemExtension
         public void TextBoxSetContentType(string guid, int contentType)
         {
             ActionDebug("TextBoxSetContentType");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            unityText.ContentType = (RichText.InputField.RichInputField.ContentType)contentType;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            textBox.ContentType = (RichText.InputField.RichInputField.ContentType)contentType;
         }
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int TextBoxGetContentType(string guid)
         {
             ActionDebug("TextBoxGetContentType");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            return (int)unityText.ContentType;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            return (int)textBox.ContentType;
         }
 
 
@@ -2611,16 +2611,16 @@ namespace AgentSystemExtension
         public void TextBoxSetAsterisk(string guid, string asterisk)
         {
             ActionDebug("TextBoxSetAsterisk");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            unityText.Asterisk = asterisk;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            textBox.Asterisk = asterisk;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public string TextBoxGetAsterisk(string guid)
         {
             ActionDebug("TextBoxGetAsterisk");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            return unityText.Asterisk;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            return textBox.Asterisk;
         }
 
 
@@ -2628,16 +2628,16 @@ namespace AgentSystemExtension
         public void TextBoxSetCaretBlinkRate(string guid, float caretBlinkRate)
         {
             ActionDebug("TextBoxSetCaretBlinkRate");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            unityText.CaretBlinkRate = caretBlinkRate;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            textBox.CaretBlinkRate = caretBlinkRate;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public float TextBoxGetCaretBlinkRate(string guid)
         {
             ActionDebug("TextBoxGetCaretBlinkRate");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            return unityText.CaretBlinkRate;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            return textBox.CaretBlinkRate;
         }
 
 
@@ -2645,16 +2645,16 @@ namespace AgentSystemExtension
         public void TextBoxSetCaretWidth(string guid, int CaretWidth)
         {
             ActionDebug("TextBoxSetCaretWidth");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            unityText.CaretWidth = CaretWidth;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            textBox.CaretWidth = CaretWidth;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int TextBoxGetCaretWidth(string guid)
         {
             ActionDebug("TextBoxGetCaretWidth");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            return unityText.CaretWidth;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            return textBox.CaretWidth;
         }
 
 
@@ -2662,16 +2662,16 @@ namespace AgentSystemExtension
         public void TextBoxSetReadOnly(string guid, bool readOnly)
         {
             ActionDebug("TextBoxSetReadOnly");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            unityText.ReadOnly = readOnly;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            textBox.ReadOnly = readOnly;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public bool TextBoxGetReadOnly(string guid)
         {
             ActionDebug("TextBoxGetReadOnly");
-            var unityText = FindControl<TextBoxControl.TextBoxControl>(guid);
-            return unityText.ReadOnly;
+            var textBox = FindControl<TextBoxControl.TextBoxControl>(guid);
+            return textBox.ReadOnly;
         }
         #endregion
         #endregion
@@ -2806,103 +2806,103 @@ namespace AgentSystemExtension
         public void RichTextSetText(string guid, string text)
         {
             ActionDebug("RichTextSetText");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.text = text;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.text = text;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public string RichTextGetText(string guid)
         {
             ActionDebug("RichTextGetText");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return unityText.text;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return richText.text;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public void RichTextSetFont(string guid, string font)
         {
             ActionDebug("RichTextSetFont");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.font = font;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.font = font;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public string RichTextGetFont(string guid)
         {
             ActionDebug("RichTextGetFont");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return unityText.font;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return richText.font;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public void RichTextSetColor(string guid, float r, float g, float b, float a = 1f)
         {
             ActionDebug("RichTextSetColor");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.color = ColorExtension.Check(new Color(r, g, b, a));
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.color = ColorExtension.Check(new Color(r, g, b, a));
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public void RichTextSetSize(string guid, int size)
         {
             ActionDebug("RichTextSetSize");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.size = size;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.size = size;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int RichTextGetSize(string guid)
         {
             ActionDebug("RichTextGetSize");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return unityText.size;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return richText.size;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public void RichTextSetAlignment(string guid, int alignment)
         {
             ActionDebug("RichTextSetAlignment");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.alignment = (TextAnchor)alignment;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.alignment = (TextAnchor)alignment;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int RichTextGetAlignment(string guid)
         {
             ActionDebug("RichTextGetAlignment");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return (int)unityText.alignment;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return (int)richText.alignment;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public void RichTextSetHorizontalWrapMode(string guid, int horizontalOverflow)
         {
             ActionDebug("RichTextSetHorizontalWrapMode");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.HorizontalOverflow = (HorizontalWrapMode)horizontalOverflow;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.HorizontalOverflow = (HorizontalWrapMode)horizontalOverflow;
         }
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int RichTextGetHorizontalWrapMode(string guid)
         {
             ActionDebug("RichTextGetHorizontalWrapMode");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return (int)unityText.HorizontalOverflow;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return (int)richText.HorizontalOverflow;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public void RichTextSetFontStyle(string guid, int fontStyle)
         {
             ActionDebug("RichTextSetFontStyle");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.fontStyle = (FontStyle)fontStyle;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.fontStyle = (FontStyle)fontStyle;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public int RichTextGetFontStyle(string guid)
         {
             ActionDebug("RichTextGetFontStyle");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return (int)unityText.fontStyle;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return (int)richText.fontStyle;
         }
 
         /// <summary>
@@ -2914,32 +2914,32 @@ namespace AgentSystemExtension
         public void RichTextSetCharSpacing(string guid, float charSpacing)
         {
             ActionDebug("RichTextSetCharSpacing");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.CharSpacing = charSpacing;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.CharSpacing = charSpacing;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public float RichTextGetCharSpacing(string guid)
         {
             ActionDebug("RichTextGetCharSpacing");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return unityText.CharSpacing;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return richText.CharSpacing;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public void RichTextSetLineSpacing(string guid, float lineSpacing)
         {
             ActionDebug("RichTextSetLineSpacing");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            unityText.lineSpacing = lineSpacing;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            richText.lineSpacing = lineSpacing;
         }
 
         [AgentAttriInFunction(LuaAccess = LUAACCESSTYPE.READWRITE, FuncNetPro = FUNCNETPRO.RUNANY)]
         public float RichTextGetLineSpacing(string guid)
         {
             ActionDebug("RichTextGetLineSpacing");
-            var unityText = FindControl<RichTextControl.RichTextControl>(guid);
-            return unityText.lineSpacing;
+            var richText = FindControl<RichTextControl.RichTextControl>(guid);
+            return richText.lineSpacing;
         }
 
         #endregion
