@@ -2710,8 +2710,7 @@ namespace AgentSystemExtension
             if (GetButtonControl(guid, out var buttonControl))
                 return;
 
-            var color = new Color(r, g, b, a);
-            buttonControl.TextControl.color = color;
+            buttonControl.TextControl.color = new Color(r, g, b, a);
         }
         #endregion
 
